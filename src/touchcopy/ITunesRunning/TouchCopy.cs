@@ -2,7 +2,6 @@
 
 namespace touchcopy.ITunesRunning {
     using System;
-    using DevExpress.Xpf.Core;
     using System.Windows;
     using System.Windows.Markup;
     
@@ -10,13 +9,29 @@ namespace touchcopy.ITunesRunning {
     public delegate void ITunesRunningResponseEventHandler(object sender, ITunesRunningResponseEventArgs e);
     
     
+    public class ITunesRunningResponseEventArgs : EventArgs {
+        
+        private readonly EITunesRunningResponse response;
+        
+        public ITunesRunningResponseEventArgs(EITunesRunningResponse response) {
+            this.response = response;
+        }
+        
+        public EITunesRunningResponse Response {
+            get {
+                return this.response;
+            }
+        }
+    }
+    
+    
     public enum EITunesRunningResponse {
         
         Continue = 0,
         
-        Closeitunes = 1,
+        iTunesClose = 1,
         
-        Closetouchcopy = 2,
+        TouchCopyClose = 2,
     }
 }
 
@@ -25,15 +40,15 @@ namespace touchcopy.StatusUserControls.StatusLookingForDevice {
     
     internal enum LookingForDeviceStatus {
         
-        Idle = 0,
+        INITIAL = 0,
         
-        Scanning = 1,
+        NEEDS_TRUST = 1,
         
-        DeviceFound = 2,
+        NEEDS_PASSWORD = 2,
         
-        DeviceNotFound = 3,
+        INSPECTING = 3,
         
-        TimedOut = 4,
+        ERROR = 4,
     }
 }
 
@@ -55,7 +70,7 @@ namespace was.filesystemdeviceinterface {
         
         DockDevice = 8,
         
-        UniqueId = 16,
+        UniqueID = 16,
         
         SilentInstall = 32,
         

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core;
 using System;
 using System.Windows;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Windows.Automation;
 using System.Windows.Controls;
 using MobileDevice;
 using was.core.common.controls.devicecontent;
-using DevExpress.Xpf.Core.DataProcessing;
 
 namespace touchcopy.UserControls.DeviceContent
 {
