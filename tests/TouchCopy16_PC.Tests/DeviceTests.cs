@@ -44,11 +44,12 @@ namespace TouchCopy16_PC.Tests
         [Fact]
         public void RemovableDevicesReachTheFirstRemovableAncestor()
         {
-            WriteTable("1 0 - 4 7 0", "2 1 " + Usb + " 4 6 0", "3 2 " + Scsi + " 0 0 0");
+            WriteTable("1 0 - 4 7 0", "2 1 " + Usb + " 4 6 0", "3 2 " + Scsi + " 0 0 0", "4 0 " + Scsi + " 16 0 0");
 
             Device removable = Assert.Single(DeviceAt(3).RemovableDevices);
 
             Assert.Equal("PNP_VetoDevice", removable.Eject(false));
+            Assert.Empty(DeviceAt(4).RemovableDevices);
         }
 
         [Theory]

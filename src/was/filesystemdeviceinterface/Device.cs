@@ -137,7 +137,7 @@ namespace was.filesystemdeviceinterface
 
                 // Only use the updated device 'eject' APIs for removable devices, e.g. USB
                 // We don't want to remove devices such as an IDE drive!
-                if ((Capabilities & (DeviceCapabilities.Removable | DeviceCapabilities.UniqueID | DeviceCapabilities.SurpriseRemovalOk)) != 0)
+                if ((Capabilities & (DeviceCapabilities.Removable | DeviceCapabilities.SurpriseRemovalOk)) != 0)
                 {
                     _removableDevices.Add(this);
                     return _removableDevices;
