@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -123,12 +124,11 @@ namespace touchcopy.StatusUserControls.StatusLookingForDevice
         {
             try
             {
-                // The session is looked up twice, once for the user name and once for the domain.
-                string query = HelpUrlBuilder.Build(
+                string query = string.Format(
                     ResourceStringTable.GetString(32420),
-                    (object)CurrentUserName.Get(SessionInfoReader.Read(SessionLookup.Find(CurrentSessionSource.Get()))),
-                    (object)CurrentUserDomain.Get(SessionInfoReader.Read(SessionLookup.Find(CurrentSessionSource.Get()))));
-                BrowserLauncher.Open(UrlFormatter.Format(Strings.URLConnectionHelp, ResourceStringTable.GetString(32425), query));
+                    Environment.UserName,
+                    Environment.UserDomainName);
+                Process.Start(string.Format(Strings.URLConnectionHelp, ResourceStringTable.GetString(32425), query));
             }
             catch (Exception) { }
         }
