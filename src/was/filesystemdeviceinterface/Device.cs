@@ -235,9 +235,7 @@ namespace was.filesystemdeviceinterface
             if (di == null)
                 throw new ArgumentException();
 
-            var num = DeviceNumber;
-
-            return num.CompareTo(di.DeviceNumber);
+            return DeviceNumber.CompareTo(di.DeviceNumber);
         }
 
         #endregion
