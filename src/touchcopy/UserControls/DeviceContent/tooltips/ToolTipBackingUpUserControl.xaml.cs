@@ -6,7 +6,7 @@ namespace touchcopy.UserControls.DeviceContent.tooltips
     /// <summary>
     /// Interaction logic for ToolTipBackingUpUserControl.xaml
     /// </summary>
-    public partial class ToolTipBackingUpUserControl : System.Windows.Controls.UserControl
+    public partial class ToolTipBackingUpUserControl : UserControl
     {
         public ToolTipBackingUpUserControl()
         {

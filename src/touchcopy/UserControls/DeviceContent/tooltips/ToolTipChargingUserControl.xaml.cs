@@ -6,7 +6,7 @@ namespace touchcopy.UserControls.DeviceContent.tooltips
     /// <summary>
     /// Interaction logic for ToolTipChargingUserControl.xaml
     /// </summary>
-    public partial class ToolTipChargingUserControl : System.Windows.Controls.UserControl
+    public partial class ToolTipChargingUserControl : UserControl
     {
         public ToolTipChargingUserControl()
         {
