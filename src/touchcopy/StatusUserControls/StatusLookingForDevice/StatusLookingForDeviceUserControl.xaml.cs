@@ -29,7 +29,7 @@ namespace touchcopy.StatusUserControls.StatusLookingForDevice
                     textBlockPasscodeInstructions,
                     txtCommunicatingWithDevice
                     };
-                for(int i=0; i<textblocks.Length; i=i+1)
+                for(int i=0; i<textblocks.Length; i++)
                 {
                     TextBlock textBlock = textblocks[i];
                     // Each of the three alternative strings is first turned back into the common
